@@ -12,6 +12,7 @@ public class SplashController : MonoBehaviour
 		PlayGamesClientConfiguration config = new PlayGamesClientConfiguration.Builder()
 			.EnableSavedGames()
 			.Build();
+		PlayGamesPlatform.InitializeInstance(config);
 
 		PlayGamesPlatform.DebugLogEnabled = true;
 		// Activate makes Play Games the Social.Active platform, so it must run before
