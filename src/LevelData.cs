@@ -673,7 +673,7 @@ public class LevelData
     /// Always three values per level, whatever the level's colour count, so the length of these
     /// lists does not follow levelColors. All values are positive and range from 1 to 5.5.
     /// </summary>
-    private List<List<float>> levelsVelocityX1S = new List<List<float>>()
+    private List<List<float>> levelsVelocityX = new List<List<float>>()
     {
         new List<float> // 0
         {
@@ -1361,7 +1361,7 @@ public class LevelData
     public LevelModel GetLevelModel(int levelNumber)
     {
         // The stored inner lists are handed over as they are; no copy is made here.
-        return new LevelModel(levelColors[levelNumber], levelScales[levelNumber], levelsVelocityX1S[levelNumber], levelsDeltaTimes[levelNumber]);
+        return new LevelModel(levelColors[levelNumber], levelScales[levelNumber], levelsVelocityX[levelNumber], levelsDeltaTimes[levelNumber]);
     }
 
     /// <summary>
